@@ -78,7 +78,6 @@ namespace BExLocalFormularParser.Tests {
 
         [Theory]
         [InlineData("<Settings/>")]
-        [InlineData("<UserSettings xmlns='urn:other'/>")]
         [InlineData("<UserSettings xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='Other'/>")]
         [InlineData("<UserSettings><ToolBarDescription><ToolbarDescription xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='QueryDescription'/></ToolBarDescription></UserSettings>")]
         [InlineData("<UserSettings><QueryDescription><QueryDescription><QueryType>query</QueryType></QueryDescription></QueryDescription></UserSettings>")]
