@@ -17,7 +17,7 @@ namespace BExLocalFormularParser {
         string id27_GenUniId;
         string id26_WorkbookId;
         string id6_ToolbarDescription;
-        string id2_Item;
+        string id2_EmptyNamespace;
         string id25_ViewName;
         string id1_UserSettings;
         string id24_Text;
@@ -48,7 +48,7 @@ namespace BExLocalFormularParser {
                     // The reference comparisons work only because InitIDs puts every name into the
                     // reader's NameTable, so equal names share one string instance; an atom taken
                     // from outside that table would never match.
-                    if (((object) xsiType.Name != (object)id1_UserSettings) || ((object) xsiType.Namespace != (object)id2_Item)) throw CreateUnknownTypeException(xsiType);
+                    if (((object) xsiType.Name != (object)id1_UserSettings) || ((object) xsiType.Namespace != (object)id2_EmptyNamespace)) throw CreateUnknownTypeException(xsiType);
                 }
             }
             com.sap.bi.et.analyzer.api.UserSettings o = default(com.sap.bi.et.analyzer.api.UserSettings);
@@ -91,7 +91,7 @@ namespace BExLocalFormularParser {
                     // Reader.LocalName and NamespaceURI come from the same NameTable as the id
                     // fields, so the object casts compare atoms by reference, not by text.
                     // Renaming an element means changing its string in InitIDs, not here.
-                    if (((object) Reader.LocalName == (object)id3_TraceActive) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[0])) {
+                    if (((object) Reader.LocalName == (object)id3_TraceActive) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[0])) {
                         {
                             // XmlConvert.ToBoolean accepts only the XML Schema forms "true",
                             // "false", "1" and "0", trimmed of whitespace. Any other text throws a
@@ -100,7 +100,7 @@ namespace BExLocalFormularParser {
                         }
                         paramsRead[0] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id4_MaximumHistoryEntries) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[1])) {
+                    else if (((object) Reader.LocalName == (object)id4_MaximumHistoryEntries) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[1])) {
                         {
                             // XmlConvert.ToInt32 throws on text that is not a valid xs:int,
                             // including values past Int32 range, so one bad number aborts the
@@ -109,7 +109,7 @@ namespace BExLocalFormularParser {
                         }
                         paramsRead[1] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id5_ToolBarDescription) && ((object) Reader.NamespaceURI == (object)id2_Item)) {
+                    else if (((object) Reader.LocalName == (object)id5_ToolBarDescription) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace)) {
                         // An xsi:nil wrapper makes ReadNull return true, and the property then
                         // keeps whatever the constructor set.
                         if (!ReadNull()) {
@@ -123,7 +123,7 @@ namespace BExLocalFormularParser {
                                 Reader.MoveToContent();
                                 while (Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                                     if (Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                                        if (((object) Reader.LocalName == (object)id6_ToolbarDescription) && ((object) Reader.NamespaceURI == (object)id2_Item)) {
+                                        if (((object) Reader.LocalName == (object)id6_ToolbarDescription) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace)) {
                                             // EnsureArrayIndex grows the buffer when toolbarCount
                                             // reaches its length, so the index stays in range
                                             // however many children appear. Each child is read
@@ -148,7 +148,7 @@ namespace BExLocalFormularParser {
                             o.@ToolBarDescription = (com.sap.bi.et.analyzer.api.ToolbarDescription[])ShrinkArray(toolbars, toolbarCount, typeof(com.sap.bi.et.analyzer.api.ToolbarDescription), false);
                         }
                     }
-                    else if (((object) Reader.LocalName == (object)id7_QueryDescription) && ((object) Reader.NamespaceURI == (object)id2_Item)) {
+                    else if (((object) Reader.LocalName == (object)id7_QueryDescription) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace)) {
                         if (!ReadNull()) {
                             com.sap.bi.et.analyzer.api.QueryDescription[] queries = null;
                             int queryCount = 0;
@@ -164,7 +164,7 @@ namespace BExLocalFormularParser {
                                         // name, so inside this loop the same atom means an item.
                                         // This branch has no paramsRead flag, so a second wrapper
                                         // replaces the first list.
-                                        if (((object) Reader.LocalName == (object)id7_QueryDescription) && ((object) Reader.NamespaceURI == (object)id2_Item)) {
+                                        if (((object) Reader.LocalName == (object)id7_QueryDescription) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace)) {
                                             // Items are stored in document order, and the count
                                             // grows only for matching elements. Other nodes go to
                                             // UnknownNode and are never added.
@@ -186,31 +186,31 @@ namespace BExLocalFormularParser {
                             o.@QueryDescription = (com.sap.bi.et.analyzer.api.QueryDescription[])ShrinkArray(queries, queryCount, typeof(com.sap.bi.et.analyzer.api.QueryDescription), false);
                         }
                     }
-                    else if (((object) Reader.LocalName == (object)id8_LogOnWithGuiAttached) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[4])) {
+                    else if (((object) Reader.LocalName == (object)id8_LogOnWithGuiAttached) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[4])) {
                         {
                             o.@LogOnWithGuiAttached = System.Xml.XmlConvert.ToBoolean(Reader.ReadElementString());
                         }
                         paramsRead[4] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id9_DisplayMessagesAutomatically) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[5])) {
+                    else if (((object) Reader.LocalName == (object)id9_DisplayMessagesAutomatically) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[5])) {
                         {
                             o.@DisplayMessagesAutomatically = System.Xml.XmlConvert.ToBoolean(Reader.ReadElementString());
                         }
                         paramsRead[5] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id10_LaunchLegacyVersion) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[6])) {
+                    else if (((object) Reader.LocalName == (object)id10_LaunchLegacyVersion) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[6])) {
                         {
                             o.@LaunchLegacyVersion = System.Xml.XmlConvert.ToBoolean(Reader.ReadElementString());
                         }
                         paramsRead[6] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id11_CollectStatisticInformation) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[7])) {
+                    else if (((object) Reader.LocalName == (object)id11_CollectStatisticInformation) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[7])) {
                         {
                             o.@CollectStatisticInformation = System.Xml.XmlConvert.ToBoolean(Reader.ReadElementString());
                         }
                         paramsRead[7] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id12_DisplaySystemNameInLocalHistory) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[8])) {
+                    else if (((object) Reader.LocalName == (object)id12_DisplaySystemNameInLocalHistory) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[8])) {
                         {
                             o.@DisplaySystemNameInLocalHistory = System.Xml.XmlConvert.ToBoolean(Reader.ReadElementString());
                         }
@@ -239,7 +239,7 @@ namespace BExLocalFormularParser {
             if (checkType) {
                 if (xsiType == null) {}
                 else {
-                    if (((object) xsiType.Name != (object)id6_ToolbarDescription) || ((object) xsiType.Namespace != (object)id2_Item)) throw CreateUnknownTypeException(xsiType);
+                    if (((object) xsiType.Name != (object)id6_ToolbarDescription) || ((object) xsiType.Namespace != (object)id2_EmptyNamespace)) throw CreateUnknownTypeException(xsiType);
                 }
             }
             com.sap.bi.et.analyzer.api.ToolbarDescription o = default(com.sap.bi.et.analyzer.api.ToolbarDescription);
@@ -266,31 +266,31 @@ namespace BExLocalFormularParser {
             Reader.MoveToContent();
             while (Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                 if (Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                    if (((object) Reader.LocalName == (object)id13_Left) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[0])) {
+                    if (((object) Reader.LocalName == (object)id13_Left) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[0])) {
                         {
                             o.@Left = System.Xml.XmlConvert.ToInt32(Reader.ReadElementString());
                         }
                         paramsRead[0] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id14_Top) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[1])) {
+                    else if (((object) Reader.LocalName == (object)id14_Top) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[1])) {
                         {
                             o.@Top = System.Xml.XmlConvert.ToInt32(Reader.ReadElementString());
                         }
                         paramsRead[1] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id15_Rows) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[2])) {
+                    else if (((object) Reader.LocalName == (object)id15_Rows) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[2])) {
                         {
                             o.@Rows = System.Xml.XmlConvert.ToInt32(Reader.ReadElementString());
                         }
                         paramsRead[2] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id16_Visibility) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[3])) {
+                    else if (((object) Reader.LocalName == (object)id16_Visibility) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[3])) {
                         {
                             o.@Visibility = System.Xml.XmlConvert.ToBoolean(Reader.ReadElementString());
                         }
                         paramsRead[3] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id17_ToolbarName) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[4])) {
+                    else if (((object) Reader.LocalName == (object)id17_ToolbarName) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[4])) {
                         {
                             // ReadElementString returns the element text as is. An empty element
                             // gives an empty string, not null.
@@ -298,7 +298,7 @@ namespace BExLocalFormularParser {
                         }
                         paramsRead[4] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id18_Position) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[5])) {
+                    else if (((object) Reader.LocalName == (object)id18_Position) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[5])) {
                         {
                             o.@Position = System.Xml.XmlConvert.ToInt32(Reader.ReadElementString());
                         }
@@ -329,13 +329,13 @@ namespace BExLocalFormularParser {
             if (checkType) {
                 // With no xsi:type the content is read as xs:anyType.
                 if (xsiType == null) return ReadTypedPrimitive(new System.Xml.XmlQualifiedName("anyType", "http://www.w3.org/2001/XMLSchema"));
-                if (((object) xsiType.Name == (object)id1_UserSettings) && ((object) xsiType.Namespace == (object)id2_Item))
+                if (((object) xsiType.Name == (object)id1_UserSettings) && ((object) xsiType.Namespace == (object)id2_EmptyNamespace))
                     return Read1_UserSettings(false);
-                else if (((object) xsiType.Name == (object)id7_QueryDescription) && ((object) xsiType.Namespace == (object)id2_Item))
+                else if (((object) xsiType.Name == (object)id7_QueryDescription) && ((object) xsiType.Namespace == (object)id2_EmptyNamespace))
                     return Read4_QueryDescription(false);
-                else if (((object) xsiType.Name == (object)id6_ToolbarDescription) && ((object) xsiType.Namespace == (object)id2_Item))
+                else if (((object) xsiType.Name == (object)id6_ToolbarDescription) && ((object) xsiType.Namespace == (object)id2_EmptyNamespace))
                     return Read2_ToolbarDescription(false);
-                else if (((object) xsiType.Name == (object)id19_ArrayOfToolbarDescription) && ((object) xsiType.Namespace == (object)id2_Item)) {
+                else if (((object) xsiType.Name == (object)id19_ArrayOfToolbarDescription) && ((object) xsiType.Namespace == (object)id2_EmptyNamespace)) {
                     com.sap.bi.et.analyzer.api.ToolbarDescription[] o = null;
                     if (!ReadNull()) {
                         com.sap.bi.et.analyzer.api.ToolbarDescription[] toolbars = null;
@@ -348,7 +348,7 @@ namespace BExLocalFormularParser {
                             Reader.MoveToContent();
                             while (Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                                 if (Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                                    if (((object) Reader.LocalName == (object)id6_ToolbarDescription) && ((object) Reader.NamespaceURI == (object)id2_Item)) {
+                                    if (((object) Reader.LocalName == (object)id6_ToolbarDescription) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace)) {
                                         toolbars = (com.sap.bi.et.analyzer.api.ToolbarDescription[])EnsureArrayIndex(toolbars, toolbarCount, typeof(com.sap.bi.et.analyzer.api.ToolbarDescription)); toolbars[toolbarCount++] = Read2_ToolbarDescription(true);
                                     }
                                     else {
@@ -366,7 +366,7 @@ namespace BExLocalFormularParser {
                     }
                     return o;
                 }
-                else if (((object) xsiType.Name == (object)id20_QueryType) && ((object) xsiType.Namespace == (object)id2_Item)) {
+                else if (((object) xsiType.Name == (object)id20_QueryType) && ((object) xsiType.Namespace == (object)id2_EmptyNamespace)) {
                     // An enum value carried as an element: its text goes through Read5_QueryType,
                     // so text that is not a known constant throws.
                     Reader.ReadStartElement();
@@ -374,7 +374,7 @@ namespace BExLocalFormularParser {
                     ReadEndElement();
                     return o_0;
                 }
-                else if (((object) xsiType.Name == (object)id21_ArrayOfQueryDescription) && ((object) xsiType.Namespace == (object)id2_Item)) {
+                else if (((object) xsiType.Name == (object)id21_ArrayOfQueryDescription) && ((object) xsiType.Namespace == (object)id2_EmptyNamespace)) {
                     com.sap.bi.et.analyzer.api.QueryDescription[] o_1 = null;
                     if (!ReadNull()) {
                         com.sap.bi.et.analyzer.api.QueryDescription[] queries = null;
@@ -387,7 +387,7 @@ namespace BExLocalFormularParser {
                             Reader.MoveToContent();
                             while (Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                                 if (Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                                    if (((object) Reader.LocalName == (object)id7_QueryDescription) && ((object) Reader.NamespaceURI == (object)id2_Item)) {
+                                    if (((object) Reader.LocalName == (object)id7_QueryDescription) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace)) {
                                         queries = (com.sap.bi.et.analyzer.api.QueryDescription[])EnsureArrayIndex(queries, queryCount, typeof(com.sap.bi.et.analyzer.api.QueryDescription)); queries[queryCount++] = Read4_QueryDescription(true);
                                     }
                                     else {
@@ -447,7 +447,7 @@ namespace BExLocalFormularParser {
             if (checkType) {
                 if (xsiType == null) {}
                 else {
-                    if (((object) xsiType.Name != (object)id7_QueryDescription) || ((object) xsiType.Namespace != (object)id2_Item)) throw CreateUnknownTypeException(xsiType);
+                    if (((object) xsiType.Name != (object)id7_QueryDescription) || ((object) xsiType.Namespace != (object)id2_EmptyNamespace)) throw CreateUnknownTypeException(xsiType);
                 }
             }
             com.sap.bi.et.analyzer.api.QueryDescription o = default(com.sap.bi.et.analyzer.api.QueryDescription);
@@ -474,7 +474,7 @@ namespace BExLocalFormularParser {
             Reader.MoveToContent();
             while (Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                 if (Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                    if (((object) Reader.LocalName == (object)id20_QueryType) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[0])) {
+                    if (((object) Reader.LocalName == (object)id20_QueryType) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[0])) {
                         {
                             // Read5_QueryType compares text exactly and case-sensitively, so a
                             // value such as "query" throws.
@@ -482,43 +482,43 @@ namespace BExLocalFormularParser {
                         }
                         paramsRead[0] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id22_CompId) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[1])) {
+                    else if (((object) Reader.LocalName == (object)id22_CompId) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[1])) {
                         {
                             o.@CompId = Reader.ReadElementString();
                         }
                         paramsRead[1] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id23_InfoCube) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[2])) {
+                    else if (((object) Reader.LocalName == (object)id23_InfoCube) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[2])) {
                         {
                             o.@InfoCube = Reader.ReadElementString();
                         }
                         paramsRead[2] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id24_Text) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[3])) {
+                    else if (((object) Reader.LocalName == (object)id24_Text) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[3])) {
                         {
                             o.@Text = Reader.ReadElementString();
                         }
                         paramsRead[3] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id25_ViewName) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[4])) {
+                    else if (((object) Reader.LocalName == (object)id25_ViewName) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[4])) {
                         {
                             o.@ViewName = Reader.ReadElementString();
                         }
                         paramsRead[4] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id26_WorkbookId) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[5])) {
+                    else if (((object) Reader.LocalName == (object)id26_WorkbookId) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[5])) {
                         {
                             o.@WorkbookId = Reader.ReadElementString();
                         }
                         paramsRead[5] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id27_GenUniId) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[6])) {
+                    else if (((object) Reader.LocalName == (object)id27_GenUniId) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[6])) {
                         {
                             o.@GenUniId = Reader.ReadElementString();
                         }
                         paramsRead[6] = true;
                     }
-                    else if (((object) Reader.LocalName == (object)id28_SystemID) && ((object) Reader.NamespaceURI == (object)id2_Item) && (!paramsRead[7])) {
+                    else if (((object) Reader.LocalName == (object)id28_SystemID) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace) && (!paramsRead[7])) {
                         {
                             o.@SystemID = Reader.ReadElementString();
                         }
@@ -557,13 +557,13 @@ namespace BExLocalFormularParser {
         
         /// <summary>
         /// Top-level read. After skipping leading whitespace, comments and the declaration, the
-        /// root must be UserSettings in the id2_Item namespace; any other root element throws.
+        /// root must be UserSettings in the empty namespace; any other root element throws.
         /// </summary>
         public object Read7_UserSettings() {
             object o = null;
             Reader.MoveToContent();
             if (Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                if (((object) Reader.LocalName == (object)id1_UserSettings) && ((object) Reader.NamespaceURI == (object)id2_Item)) {
+                if (((object) Reader.LocalName == (object)id1_UserSettings) && ((object) Reader.NamespaceURI == (object)id2_EmptyNamespace)) {
                     o = Read1_UserSettings(true);
                 }
                 else {
@@ -594,7 +594,7 @@ namespace BExLocalFormularParser {
             id27_GenUniId = Reader.NameTable.Add(@"GenUniId");
             id26_WorkbookId = Reader.NameTable.Add(@"WorkbookId");
             id6_ToolbarDescription = Reader.NameTable.Add(@"ToolbarDescription");
-            id2_Item = Reader.NameTable.Add(@"");
+            id2_EmptyNamespace = Reader.NameTable.Add(@"");
             id25_ViewName = Reader.NameTable.Add(@"ViewName");
             id1_UserSettings = Reader.NameTable.Add(@"UserSettings");
             id24_Text = Reader.NameTable.Add(@"Text");
