@@ -70,7 +70,7 @@ namespace BExLocalFormularParser {
             // No property of this type is read from an attribute.
             while (Reader.MoveToNextAttribute()) {
                 if (!IsXmlnsAttribute(Reader.Name)) {
-                    UnknownNode((object)o);
+                    UnknownNode(o);
                 }
             }
             // MoveToElement must come back from the attributes before checking IsEmptyElement,
@@ -217,11 +217,11 @@ namespace BExLocalFormularParser {
                         paramsRead[8] = true;
                     }
                     else {
-                        UnknownNode((object)o);
+                        UnknownNode(o);
                     }
                 }
                 else {
-                    UnknownNode((object)o);
+                    UnknownNode(o);
                 }
                 Reader.MoveToContent();
             }
@@ -254,7 +254,7 @@ namespace BExLocalFormularParser {
             bool[] paramsRead = new bool[6];
             while (Reader.MoveToNextAttribute()) {
                 if (!IsXmlnsAttribute(Reader.Name)) {
-                    UnknownNode((object)o);
+                    UnknownNode(o);
                 }
             }
             Reader.MoveToElement();
@@ -305,11 +305,11 @@ namespace BExLocalFormularParser {
                         paramsRead[5] = true;
                     }
                     else {
-                        UnknownNode((object)o);
+                        UnknownNode(o);
                     }
                 }
                 else {
-                    UnknownNode((object)o);
+                    UnknownNode(o);
                 }
                 Reader.MoveToContent();
             }
@@ -370,7 +370,7 @@ namespace BExLocalFormularParser {
                     // An enum value carried as an element: its text goes through Read5_QueryType,
                     // so text that is not a known constant throws.
                     Reader.ReadStartElement();
-                    object o_0 = (object)Read5_QueryType(Reader.ReadString());
+                    object o_0 = Read5_QueryType(Reader.ReadString());
                     ReadEndElement();
                     return o_0;
                 }
@@ -406,7 +406,7 @@ namespace BExLocalFormularParser {
                     return o_1;
                 }
                 else
-                    return ReadTypedPrimitive((System.Xml.XmlQualifiedName)xsiType);
+                    return ReadTypedPrimitive(xsiType);
             }
             else {
                 // Untyped read: every attribute and child is reported as unknown, and a bare
@@ -414,7 +414,7 @@ namespace BExLocalFormularParser {
                 object o_2 = new object();
                 while (Reader.MoveToNextAttribute()) {
                     if (!IsXmlnsAttribute(Reader.Name)) {
-                        UnknownNode((object)o_2);
+                        UnknownNode(o_2);
                     }
                 }
                 Reader.MoveToElement();
@@ -426,10 +426,10 @@ namespace BExLocalFormularParser {
                 Reader.MoveToContent();
                 while (Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                     if (Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                        UnknownNode((object)o_2);
+                        UnknownNode(o_2);
                     }
                     else {
-                        UnknownNode((object)o_2);
+                        UnknownNode(o_2);
                     }
                     Reader.MoveToContent();
                 }
@@ -462,7 +462,7 @@ namespace BExLocalFormularParser {
             bool[] paramsRead = new bool[8];
             while (Reader.MoveToNextAttribute()) {
                 if (!IsXmlnsAttribute(Reader.Name)) {
-                    UnknownNode((object)o);
+                    UnknownNode(o);
                 }
             }
             Reader.MoveToElement();
@@ -525,11 +525,11 @@ namespace BExLocalFormularParser {
                         paramsRead[7] = true;
                     }
                     else {
-                        UnknownNode((object)o);
+                        UnknownNode(o);
                     }
                 }
                 else {
-                    UnknownNode((object)o);
+                    UnknownNode(o);
                 }
                 Reader.MoveToContent();
             }
@@ -575,7 +575,7 @@ namespace BExLocalFormularParser {
                 // unknown and null is returned.
                 UnknownNode(null);
             }
-            return (object)o;
+            return o;
         }
         
         /// <summary>
