@@ -26,34 +26,28 @@ namespace BExLocalFormularParser {
         /// </summary>
         private void Write1_UserSettings(com.sap.bi.et.analyzer.api.UserSettings o) {
             WriteStartElement(@"UserSettings", @"", o, false);
-            WriteElementStringRaw(@"TraceActive", @"", System.Xml.XmlConvert.ToString((System.Boolean)o.@TraceActive));
-            WriteElementStringRaw(@"MaximumHistoryEntries", @"", System.Xml.XmlConvert.ToString((System.Int32)o.@MaximumHistoryEntries));
-            {
-                com.sap.bi.et.analyzer.api.ToolbarDescription[] toolbars = (com.sap.bi.et.analyzer.api.ToolbarDescription[])o.@ToolBarDescription;
-                if (toolbars != null) {
-                    WriteStartElement(@"ToolBarDescription", @"", null, false);
-                    for (int i = 0; i < toolbars.Length; i++) {
-                        Write2_ToolbarDescription(toolbars[i]);
-                    }
-                    WriteEndElement();
+            WriteElementStringRaw(@"TraceActive", @"", System.Xml.XmlConvert.ToString(o.@TraceActive));
+            WriteElementStringRaw(@"MaximumHistoryEntries", @"", System.Xml.XmlConvert.ToString(o.@MaximumHistoryEntries));
+            if (o.@ToolBarDescription != null) {
+                WriteStartElement(@"ToolBarDescription", @"", null, false);
+                for (int i = 0; i < o.@ToolBarDescription.Length; i++) {
+                    Write2_ToolbarDescription(o.@ToolBarDescription[i]);
                 }
+                WriteEndElement();
             }
-            {
-                // The wrapper and its items share the QueryDescription name, as the reader expects.
-                com.sap.bi.et.analyzer.api.QueryDescription[] queries = (com.sap.bi.et.analyzer.api.QueryDescription[])o.@QueryDescription;
-                if (queries != null) {
-                    WriteStartElement(@"QueryDescription", @"", null, false);
-                    for (int i = 0; i < queries.Length; i++) {
-                        Write4_QueryDescription(queries[i]);
-                    }
-                    WriteEndElement();
+            // The wrapper and its items share the QueryDescription name, as the reader expects.
+            if (o.@QueryDescription != null) {
+                WriteStartElement(@"QueryDescription", @"", null, false);
+                for (int i = 0; i < o.@QueryDescription.Length; i++) {
+                    Write4_QueryDescription(o.@QueryDescription[i]);
                 }
+                WriteEndElement();
             }
-            WriteElementStringRaw(@"LogOnWithGuiAttached", @"", System.Xml.XmlConvert.ToString((System.Boolean)o.@LogOnWithGuiAttached));
-            WriteElementStringRaw(@"DisplayMessagesAutomatically", @"", System.Xml.XmlConvert.ToString((System.Boolean)o.@DisplayMessagesAutomatically));
-            WriteElementStringRaw(@"LaunchLegacyVersion", @"", System.Xml.XmlConvert.ToString((System.Boolean)o.@LaunchLegacyVersion));
-            WriteElementStringRaw(@"CollectStatisticInformation", @"", System.Xml.XmlConvert.ToString((System.Boolean)o.@CollectStatisticInformation));
-            WriteElementStringRaw(@"DisplaySystemNameInLocalHistory", @"", System.Xml.XmlConvert.ToString((System.Boolean)o.@DisplaySystemNameInLocalHistory));
+            WriteElementStringRaw(@"LogOnWithGuiAttached", @"", System.Xml.XmlConvert.ToString(o.@LogOnWithGuiAttached));
+            WriteElementStringRaw(@"DisplayMessagesAutomatically", @"", System.Xml.XmlConvert.ToString(o.@DisplayMessagesAutomatically));
+            WriteElementStringRaw(@"LaunchLegacyVersion", @"", System.Xml.XmlConvert.ToString(o.@LaunchLegacyVersion));
+            WriteElementStringRaw(@"CollectStatisticInformation", @"", System.Xml.XmlConvert.ToString(o.@CollectStatisticInformation));
+            WriteElementStringRaw(@"DisplaySystemNameInLocalHistory", @"", System.Xml.XmlConvert.ToString(o.@DisplaySystemNameInLocalHistory));
             WriteEndElement(o);
         }
         
@@ -63,12 +57,12 @@ namespace BExLocalFormularParser {
         /// </summary>
         private void Write2_ToolbarDescription(com.sap.bi.et.analyzer.api.ToolbarDescription o) {
             WriteStartElement(@"ToolbarDescription", @"", o, false);
-            WriteElementStringRaw(@"Left", @"", System.Xml.XmlConvert.ToString((System.Int32)o.@Left));
-            WriteElementStringRaw(@"Top", @"", System.Xml.XmlConvert.ToString((System.Int32)o.@Top));
-            WriteElementStringRaw(@"Rows", @"", System.Xml.XmlConvert.ToString((System.Int32)o.@Rows));
-            WriteElementStringRaw(@"Visibility", @"", System.Xml.XmlConvert.ToString((System.Boolean)o.@Visibility));
-            WriteElementString(@"ToolbarName", @"", ((System.String)o.@ToolbarName));
-            WriteElementStringRaw(@"Position", @"", System.Xml.XmlConvert.ToString((System.Int32)o.@Position));
+            WriteElementStringRaw(@"Left", @"", System.Xml.XmlConvert.ToString(o.@Left));
+            WriteElementStringRaw(@"Top", @"", System.Xml.XmlConvert.ToString(o.@Top));
+            WriteElementStringRaw(@"Rows", @"", System.Xml.XmlConvert.ToString(o.@Rows));
+            WriteElementStringRaw(@"Visibility", @"", System.Xml.XmlConvert.ToString(o.@Visibility));
+            WriteElementString(@"ToolbarName", @"", o.@ToolbarName);
+            WriteElementStringRaw(@"Position", @"", System.Xml.XmlConvert.ToString(o.@Position));
             WriteEndElement(o);
         }
         
@@ -78,14 +72,14 @@ namespace BExLocalFormularParser {
         /// </summary>
         private void Write4_QueryDescription(com.sap.bi.et.analyzer.api.QueryDescription o) {
             WriteStartElement(@"QueryDescription", @"", o, false);
-            WriteElementString(@"QueryType", @"", Write5_QueryType(((com.sap.bi.et.analyzer.api.QueryType)o.@QueryType)));
-            WriteElementString(@"CompId", @"", ((System.String)o.@CompId));
-            WriteElementString(@"InfoCube", @"", ((System.String)o.@InfoCube));
-            WriteElementString(@"Text", @"", ((System.String)o.@Text));
-            WriteElementString(@"ViewName", @"", ((System.String)o.@ViewName));
-            WriteElementString(@"WorkbookId", @"", ((System.String)o.@WorkbookId));
-            WriteElementString(@"GenUniId", @"", ((System.String)o.@GenUniId));
-            WriteElementString(@"SystemID", @"", ((System.String)o.@SystemID));
+            WriteElementString(@"QueryType", @"", Write5_QueryType(o.@QueryType));
+            WriteElementString(@"CompId", @"", o.@CompId);
+            WriteElementString(@"InfoCube", @"", o.@InfoCube);
+            WriteElementString(@"Text", @"", o.@Text);
+            WriteElementString(@"ViewName", @"", o.@ViewName);
+            WriteElementString(@"WorkbookId", @"", o.@WorkbookId);
+            WriteElementString(@"GenUniId", @"", o.@GenUniId);
+            WriteElementString(@"SystemID", @"", o.@SystemID);
             WriteEndElement(o);
         }
         
