@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using System.Xml.Schema;
-using System.Security.Permissions;
 using com.sap.bi.et.analyzer.api;
 namespace BExLocalFormularParser {
     public class XmlSerializationReader1 : XmlSerializationReader {
